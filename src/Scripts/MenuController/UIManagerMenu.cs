@@ -349,6 +349,7 @@ public class UIManagerMenu : MonoBehaviour, IStoreListener {
 
 
 		music = musicobject.GetComponent<AudioSource>();
+		music.mute = !muzikacikmi;
 
 
 
@@ -1166,6 +1167,10 @@ public class UIManagerMenu : MonoBehaviour, IStoreListener {
 			sonmenu = 0;
 		}
 	}
+	void polisisikackapat(){
+		solfar.enabled = !solfar.enabled;
+		sagfar.enabled = !solfar.enabled;
+	}
 	public void korna(){
 		if (money >= 500) {
 
@@ -1917,7 +1922,7 @@ public class UIManagerMenu : MonoBehaviour, IStoreListener {
 	public void inapp6tamam(){
 	}
 	public void inapp7tamam(){
-		PlayerPrefs.SetString ("hangiarabalaracik","11111111111111111");
+		PlayerPrefs.SetString ("hangiarabalaracik","111111111111111111");
 		SceneManager.LoadSceneAsync (1);
 	}
 	public void refresh(){
