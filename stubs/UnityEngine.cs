@@ -212,7 +212,6 @@ namespace UnityEngine {
 			set => euler = new Vector3 (Wrap (value.x), Wrap (value.y), Wrap (value.z));
 		}
 		public Quaternion localRotation {
-			get => Quaternion.Euler (euler.x, euler.y, euler.z);
 			set => localEulerAngles = value.eulerAngles;
 		}
 		public void Rotate (float xAngle, float yAngle, float zAngle) {
