@@ -18,7 +18,7 @@ public static class ornekoyun {
 	};
 	// the components that the scripts ask these objects for
 	static readonly Dictionary<string, Type> parcalar = new Dictionary<string, Type> ();
-	static readonly string gizliler = "wheelfortune waitingimage inappobject ratepleaseobject haritaarkaplan menuvideobutton menuvideobuttongercek countdownmultiplayer videoimagebuy goldimagebuy sonarabawheelfortune arabaikivideobutton iconplaygamesobject loadingbar";
+	static readonly string[] gizliler = "wheelfortune waitingimage inappobject ratepleaseobject haritaarkaplan menuvideobutton menuvideobuttongercek countdownmultiplayer videoimagebuy goldimagebuy sonarabawheelfortune arabaikivideobutton iconplaygamesobject loadingbar".Split (' ');
 	// the handler that each slider calls when it moves
 	static readonly Dictionary<string, string> kaydiraclar = new Dictionary<string, string> {
 		["mSlider"] = "musicslider", ["sSlider"] = "soundslider", ["hSlider"] = "reflectiveslider",
@@ -128,7 +128,7 @@ public static class ornekoyun {
 			}
 			doldur (new GameObject ("clicksolsag").AddComponent<clicksolsag> ());
 			foreach (var g in Engine.objects)
-				if (gizliler.Split (' ').Contains (g.name) || g.name.StartsWith ("arabalar[") && g.name != "arabalar[0]")
+				if (gizliler.Contains (g.name) || g.name.StartsWith ("arabalar[") && g.name != "arabalar[0]")
 					g.SetActive (false);
 		} else if (n == 8) {
 			var surucu = new GameObject ("surucu");
