@@ -23,6 +23,10 @@ public static class ornekoyun {
 	static readonly Dictionary<string, string> kaydiraclar = new Dictionary<string, string> {
 		["mSlider"] = "musicslider", ["sSlider"] = "soundslider", ["hSlider"] = "reflectiveslider",
 	};
+	// the button that each of these handlers is wired to; a button that is not interactable takes no tap
+	static readonly Dictionary<string, string> dugmeler = new Dictionary<string, string> {
+		["facebooklike"] = "facebookbutton", ["youtobebutton"] = "youtubebutton", ["clicksol"] = "solbuton", ["clicksag"] = "sagbuton",
+	};
 
 	static ornekoyun () {
 		foreach (var (adlar, tip) in new[] {
@@ -81,6 +85,10 @@ public static class ornekoyun {
 			bak (bul (p[1]));
 			return;
 		}
+		if (dugmeler.TryGetValue (p[0], out var dugme) && !bul (dugme).GetComponent<Button> ().interactable) {
+			Engine.Print (dugme + " is disabled");
+			return;
+		}
 		foreach (var script in Engine.objects.ToList ().SelectMany (g => g.components.OfType<MonoBehaviour> ())) {
 			var m = script.GetType ().GetMethod (p[0], BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
 			if (m == null)
@@ -126,7 +134,10 @@ public static class ornekoyun {
 				new GameObject ($"farlar[{i}]") { tag = "farlar" }.AddComponent<LensFlare> ();
 				new GameObject ($"lightbeam[{i}]") { tag = "lightbeam" }.AddComponent<MeshRenderer> ().enabled = false;
 			}
-			doldur (new GameObject ("clicksolsag").AddComponent<clicksolsag> ());
+			var solsag = new GameObject ("clicksolsag").AddComponent<clicksolsag> ();
+			doldur (solsag);
+			for (int i = 0; i < solsag.arabalar.Length; i++)
+				solsag.arabalar[i].AddComponent<MeshRenderer> ().material = menu.arabarenkmaterials[i];
 			foreach (var g in Engine.objects)
 				if (gizliler.Contains (g.name) || g.name.StartsWith ("arabalar[") && g.name != "arabalar[0]")
 					g.SetActive (false);

@@ -75,13 +75,15 @@ public class menutestleri {
 		oyun.baslat ("int kullanilanaraba=4", "int menukacincigiris=3", "int kacvideo=7");
 		var cikti = oyun.yap ("garagebutton");
 		Assert.Contains ("anim backbutonanim: backbuttonduzu", cikti);
-		Assert.False (oyun.parca<Button> ("solbuton").interactable);
-		cikti = oyun.yap ("arabadegistir 5");
+		Assert.Equal ("solbuton is disabled\n", oyun.yap ("clicksol"));
+		cikti = oyun.yap ("clicksag");
+		Assert.Contains ("hide arabalar[0]\nshow arabalar[1]", cikti);
+		Assert.Contains ("show arabaikivideobutton", cikti);
 		Assert.Contains ("show kilitresmi", cikti);
+		cikti = oyun.yap ("arabadegistir 5");
 		Assert.Contains ("show goldimagebuy", cikti);
 		Assert.Equal ("13.000", oyun.yazi ("aracfiyatlaritextobject"));
 		Assert.Equal ("12", oyun.yazi ("kilitgpssayi"));
-		Assert.Contains ("show arabaikivideobutton", oyun.yap ("arabadegistir 2"));
 		Assert.Contains ("show videoimagebuy", oyun.yap ("arabadegistir 14"));
 		Assert.Equal ("7/100", oyun.yazi ("videoimagetext"));
 		Assert.Contains ("show sonarabawheelfortune", oyun.yap ("arabadegistir 18"));
@@ -91,7 +93,7 @@ public class menutestleri {
 		Assert.Contains ("anim coloranim: colorbuttonduzu", cikti);
 		cikti = oyun.yap ("backbutton");
 		Assert.Contains ("show arabalar[4]", cikti);
-		Assert.Contains ("hide arabalar[0]", cikti);
+		Assert.Contains ("hide arabalar[1]", cikti);
 		Assert.Equal (5, UIManagerMenu.hangiaraba);
 		cikti = oyun.yap ("garagebutton", "garagebutton");
 		Assert.Contains ("show haritaarkaplan", cikti);
@@ -127,7 +129,7 @@ public class menutestleri {
 	[Fact]
 	public void paint_panels_colours_and_reflection () {
 		oyun.baslat ("int money=1000");
-		var boya = UIManagerMenu.Instance.arabarenkmaterials[0];
+		var boya = oyun.parca<MeshRenderer> ("arabalar[0]").material;
 		Assert.Contains ("anim renkanim: renklerduzu\nanim reflectiveanim: reflectiveduzu", oyun.yap ("garagebutton", "renkbutton"));
 		Assert.Contains ("anim renkanim: renklertersi\nanim reflectiveanim: reflectivetersi\nanim manevraanim: manevraduzu", oyun.yap ("motorbutton"));
 		Assert.Contains ("anim manevraanim: manevratersi\nanim kornaanim: kornaduzu", oyun.yap ("farbutton"));
@@ -291,9 +293,9 @@ public class menutestleri {
 		Assert.Contains ("show banner", cikti);
 		Assert.Contains ("anim hediyepanelianim: hediyepaneliduzu", cikti);
 		Assert.True (oyun.parca<Button> ("hediyevideobutton").interactable);
-		cikti = oyun.yap ("facebooklike");
+		cikti = oyun.yap ("facebooklike", "facebooklike");
+		Assert.EndsWith ("text moneytext: 5000\nfacebookbutton is disabled\n", cikti);
 		Assert.Contains ("url https://play.google.com/store/apps/details?id=com.melnetor.realhighwayrace", cikti);
-		Assert.Contains ("text moneytext: 5000", cikti);
 		cikti = oyun.yap ("youtobebutton", "hediyebuttontersi", "hediyebutton");
 		Assert.Contains ("text moneytext: 8000", cikti);
 		Assert.False (oyun.parca<Button> ("facebookbutton").interactable);

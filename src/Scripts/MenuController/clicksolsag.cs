@@ -14,4 +14,12 @@ public class clicksolsag : MonoBehaviour {
 			arabalar [i].SetActive (i == kacinciaraba);
 		}
 	}
+	public void clicksol () {
+		kullanilanaraciayarla (UIManagerMenu.hangiaraba - 2);
+		UIManagerMenu.Instance.arabadegistir (UIManagerMenu.hangiaraba - 1);
+	}
+	public void clicksag () {
+		kullanilanaraciayarla (UIManagerMenu.hangiaraba);
+		UIManagerMenu.Instance.arabadegistir (UIManagerMenu.hangiaraba + 1);
+	}
 }
