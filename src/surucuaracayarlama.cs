@@ -51,7 +51,7 @@ public class surucuaracayarlama : MonoBehaviour {
 			arababilgileri[8]=-1.293f;
 			arababilgileri[9]=-0.69f;
 			arababilgileri[10]=0.351f;
-			arababilgileri[11]=1.18f;
+			arababilgileri[11]=1.641f;
 			arababilgileri[12]=0f;
 			arababilgileri[13]=0.54f;
 			arababilgileri[14]=0.15f;

@@ -192,7 +192,7 @@ public class menutestleri {
 		Assert.Equal ((Color)new Color32 (241, 165, 0, 255), oyun.parca<Image> ("accimage").color);
 		Assert.Equal ("TR", oyun.parca<Image> ("dilbutton").sprite.name);
 		Assert.Equal ("BAŞLAMAK İÇİN DOKUN", oyun.yazi ("localizetextler[0]"));
-		Assert.Contains ("hide banner\nsound clicksound\nanim panel2setting: panel2settingstersi", oyun.yap ("settingbutontersi"));
+		Assert.Contains ("hide banner\nanim panel2setting: panel2settingstersi", oyun.yap ("settingbutontersi"));
 		oyun.yeniden ();
 		Assert.Equal (0.3f, oyun.parca<AudioSource> ("musicobject").volume);
 		Assert.Equal (0.2f, oyun.parca<Slider> ("sSlider").value);
@@ -277,6 +277,22 @@ public class menutestleri {
 		oyun.yap ("wait 1");
 		Assert.Equal ("SPIN", oyun.yazi ("gerisayimtextcanvas"));
 		Assert.True (oyun.parca<Button> ("gerisayimbutton").interactable);
+
+		// spun two days ago at 23:59:59, seen at 03:00: due, whatever the months
+		var tz = Environment.GetEnvironmentVariable ("TZ");
+		var fark = (27 - DateTime.UtcNow.Hour) % 24;
+		if (fark > 14)
+			fark -= 24;
+		Environment.SetEnvironmentVariable ("TZ", "Etc/GMT" + (fark > 0 ? "-" : "+") + Math.Abs (fark));
+		TimeZoneInfo.ClearCachedData ();
+		try {
+			oyun.baslat ("string eskisistemsaati=23:59:59", "string eskisistemtarihi=" + DateTime.Now.AddDays (-2).ToString ("MM/dd/yyyy"));
+			oyun.yap ("wait 1");
+			Assert.Equal ("SPIN", oyun.yazi ("gerisayimtextcanvas"));
+		} finally {
+			Environment.SetEnvironmentVariable ("TZ", tz);
+			TimeZoneInfo.ClearCachedData ();
+		}
 	}
 
 	[Fact]

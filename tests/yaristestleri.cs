@@ -27,6 +27,9 @@ public class yaristestleri {
 		Assert.Equal ("motorseslerihazir3", oyun.parca<AudioSource> ("enginesoundobject").clip.name);
 		Assert.Equal ((Color)new Color32 (240, 0, 0, 255), oyun.parca<MeshRenderer> ("oyundakiarabalar").material.GetColor ("_Color"));
 		Assert.Contains ("kamera1 at (0, 0, 0) turn (0, 0, 0) active True", oyun.yap ("look kamera1"));
+		// the fourth wheel stands beside the first
+		yaris (1);
+		Assert.Equal ("(-0.69, 0.351, 1.641)", oyun.bul ("lastikler[3]").transform.localPosition.ToString ());
 	}
 
 	[Theory]

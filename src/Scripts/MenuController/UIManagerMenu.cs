@@ -350,6 +350,7 @@ public class UIManagerMenu : MonoBehaviour, IStoreListener {
 
 		music = musicobject.GetComponent<AudioSource>();
 		music.mute = !muzikacikmi;
+		cashsound.mute = clicksound.mute = errorsound.mute = casinosound.mute = award1sound.mute = award2sound.mute = !sesacikmi;
 
 
 
@@ -360,7 +361,7 @@ public class UIManagerMenu : MonoBehaviour, IStoreListener {
 		if (PlayerPrefs.HasKey ("eskisistemsaati")) {
 			eskisistemsaati = PlayerPrefs.GetString ("eskisistemsaati");
 			eskisistemtarihi = PlayerPrefs.GetString ("eskisistemtarihi");
-			if ((Int32.Parse (sistemtarihi.Substring (0, 2)) - Int32.Parse (eskisistemtarihi.Substring (0, 2))) > 1) {
+			if ((DateTime.ParseExact (sistemtarihi, "MM/dd/yyyy", null) - DateTime.ParseExact (eskisistemtarihi, "MM/dd/yyyy", null)).Days > 1) {
 				gerisayimsaniye = 86400 / 4;
 			} else if (sistemtarihi != eskisistemtarihi) {
 				gerisayimsaniye = 86400 - (Int32.Parse (eskisistemsaati.Substring (0, 2)) * 3600 + Int32.Parse (eskisistemsaati.Substring (3, 2)) * 60 + Int32.Parse (eskisistemsaati.Substring (6, 2))) + (Int32.Parse (sistemsaati.Substring (0, 2)) * 3600 + Int32.Parse (sistemsaati.Substring (3, 2)) * 60 + Int32.Parse (sistemsaati.Substring (6, 2)));
@@ -1217,10 +1218,12 @@ public class UIManagerMenu : MonoBehaviour, IStoreListener {
 	}
 	public void soundopen(){
 		digersesler = true;
+		cashsound.mute = clicksound.mute = errorsound.mute = casinosound.mute = award1sound.mute = award2sound.mute = !digersesler;
 		PlayerPrefs.SetInt ("sesacikmi", 1);
 	}
 	public void soundclose(){
 		digersesler = false;
+		cashsound.mute = clicksound.mute = errorsound.mute = casinosound.mute = award1sound.mute = award2sound.mute = !digersesler;
 		PlayerPrefs.SetInt ("sesacikmi", 0);
 	}
 	public void musicopen(){
