@@ -350,7 +350,7 @@ public class UIManagerMenu : MonoBehaviour, IStoreListener {
 
 		music = musicobject.GetComponent<AudioSource>();
 		music.mute = !muzikacikmi;
-		cashsound.mute = clicksound.mute = errorsound.mute = casinosound.mute = award1sound.mute = award2sound.mute = !sesacikmi;
+		digerseslerayarla (sesacikmi);
 
 
 
@@ -1218,13 +1218,16 @@ public class UIManagerMenu : MonoBehaviour, IStoreListener {
 	}
 	public void soundopen(){
 		digersesler = true;
-		cashsound.mute = clicksound.mute = errorsound.mute = casinosound.mute = award1sound.mute = award2sound.mute = !digersesler;
+		digerseslerayarla (digersesler);
 		PlayerPrefs.SetInt ("sesacikmi", 1);
 	}
 	public void soundclose(){
 		digersesler = false;
-		cashsound.mute = clicksound.mute = errorsound.mute = casinosound.mute = award1sound.mute = award2sound.mute = !digersesler;
+		digerseslerayarla (digersesler);
 		PlayerPrefs.SetInt ("sesacikmi", 0);
+	}
+	void digerseslerayarla (bool acik){
+		cashsound.mute = clicksound.mute = errorsound.mute = casinosound.mute = award1sound.mute = award2sound.mute = !acik;
 	}
 	public void musicopen(){
 		music.mute = false;
