@@ -1186,10 +1186,10 @@ public class UIManagerMenu : MonoBehaviour, IStoreListener {
 		farizleri = GameObject.FindGameObjectsWithTag ("lightbeam");
 		farizleri [0].GetComponent<MeshRenderer> ().enabled=true;
 		farizleri [1].GetComponent<MeshRenderer> ().enabled=true;
-		StartCoroutine (Example ());
+		StartCoroutine (farlarisondur ());
 	}
 
-	IEnumerator Example()
+	IEnumerator farlarisondur()
 	{
 		yield return new WaitForSeconds(.3f);
 		farlar = GameObject.FindGameObjectsWithTag ("farlar");
