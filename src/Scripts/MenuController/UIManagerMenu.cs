@@ -1660,7 +1660,7 @@ public class UIManagerMenu : MonoBehaviour, IStoreListener {
 	}
 	public void butunarabalariac(){
 		PlayerPrefs.SetString ("hangiarabalaracik","111111111111111111");
-		for (int i = 0; i < 18; i++) {
+		for (int i = 0; i < kacarabavar; i++) {
 			hangiarabalaracik [i] = 1;
 		}
 	}
@@ -1751,7 +1751,7 @@ public class UIManagerMenu : MonoBehaviour, IStoreListener {
 			if (kacvideoizlendi == 100) {
 				hangiarabalaracik [13] = 1;
 				hangiarabalaracikstring = string.Empty;
-				for (int i = 0; i < 18; i++) {
+				for (int i = 0; i < kacarabavar; i++) {
 					hangiarabalaracikstring += hangiarabalaracik [i].ToString ();
 				}
 				PlayerPrefs.SetString ("hangiarabalaracik", hangiarabalaracikstring);
