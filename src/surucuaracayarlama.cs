@@ -573,7 +573,7 @@ public class surucuaracayarlama : MonoBehaviour {
 			arababilgileri[3]=0.86f;
 			arababilgileri[4]=0.351f;
 			arababilgileri[5]=-1.154f;
-			arababilgileri[6]=-8.600E-001f;
+			arababilgileri[6]=-0.86f;
 			arababilgileri[7]=0.351f;
 			arababilgileri[8]=-1.154f;
 			arababilgileri[9]=-0.82f;
