@@ -1119,7 +1119,7 @@ public class UIManagerMenu : MonoBehaviour, IStoreListener {
 				arabaikivideobutton.SetActive (false);
 				goldimagebuy.SetActive (true);
 				kilitresmiobject.SetActive (true);
-				aracfiyatlaritext.text = aracfiyatlari [hangiaraba - 1].ToString();
+				aracfiyatlaritext.text = aracfiyatlari [hangiaraba - 1];
 				coloranim.Play ("colorbuttontersi");
 				nextanim.Play ("nextbuttontersi");
 				sharebuttonanim.Play ("sharebuttontersi");
